@@ -3,7 +3,6 @@
 namespace SYRIVO.Sdk.InboundCallFlowCapability.Stubs {
     using System;
     using System.Collections.Generic;
-    using System.IO;
     using System.Net;
     using System.Security;
     using System.Text;
