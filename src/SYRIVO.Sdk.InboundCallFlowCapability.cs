@@ -368,7 +368,7 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
             Collection<string> destination = destUris;
             Collection<string> flowIds = callFlowIds;
             
-            return inboundCallFlowService.getCallFlowInformations(destination,flowIds,timeWindowMins).ToString();
+            return ToInformation(inboundCallFlowService.getCallFlowInformations(destination,flowIds,timeWindowMins));
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
             Collection<string> destination = destUris;
             Collection<string> flowIds = new Collection<string>();
 
-            return inboundCallFlowService.getCallFlowInformations(destination, flowIds, timeWindowMins).ToString(); ;
+            return ToInformation(inboundCallFlowService.getCallFlowInformations(destination, flowIds, timeWindowMins)); ;
         }
 
         /// <summary>
@@ -403,8 +403,32 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
             Collection<string> destination = new Collection<string>();
             Collection<string> flowIds = callFlowIds;
 
-            return inboundCallFlowService.getCallFlowInformations(destination, flowIds, timeWindowMins).ToString();
+            return ToInformation(inboundCallFlowService.getCallFlowInformations(destination, flowIds, timeWindowMins));
 
+        }
+
+        /// <summary>
+        /// Turns the service's callFlowInfo into its text: a structured element arrives as its nodes,
+        /// of which the child elements are kept as XML and the text as it is.
+        /// </summary>
+        /// <param name="callFlowInfo">The service's result.</param>
+        /// <returns>call flow information, or an empty string when the service sent none</returns>
+        private static string ToInformation(object callFlowInfo)
+        {
+            System.Xml.XmlNode[] nodes = callFlowInfo as System.Xml.XmlNode[];
+            if (nodes == null)
+            {
+                return Convert.ToString(callFlowInfo);
+            }
+            System.Text.StringBuilder information = new System.Text.StringBuilder();
+            foreach (System.Xml.XmlNode node in nodes)
+            {
+                if (node.NodeType != System.Xml.XmlNodeType.Attribute)
+                {
+                    information.Append(node is System.Xml.XmlElement ? node.OuterXml : node.Value);
+                }
+            }
+            return information.ToString();
         }
 
     }

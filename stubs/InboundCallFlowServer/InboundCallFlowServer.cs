@@ -131,7 +131,7 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability.Stubs {
                     {
                         info.Append("; call id " + callId);
                     }
-                    return "<callFlowInfo xsi:type=\"xsd:string\">" + SecurityElement.Escape(info.ToString()) + "</callFlowInfo>";
+                    return "<callFlowInfo>" + SecurityElement.Escape(info.ToString()) + "</callFlowInfo>";
                 default:
                     throw new SoapFault("Unknown operation: " + operation.LocalName);
             }
