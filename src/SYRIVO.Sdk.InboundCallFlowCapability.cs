@@ -198,7 +198,7 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
              } catch(SoapException ex){
 			  throw SYRIVO.Sdk.Core.ExceptionResolver.Instance.DeriveException(ex);
 			 }
-            return ((object)(results[0]));
+            return results[0];
         }
         
         private void OngetCallFlowInformationsOperationCompleted(object arg) {
@@ -297,7 +297,7 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
             public object Result {
                 get {
                     this.RaiseExceptionIfNecessary();
-                    return ((object)(this.results[0]));
+                    return this.results[0];
                 }
             }
         }
