@@ -365,10 +365,8 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
             ParameterValidation.ValidateCollectionAndElements("destUris", destUris);
             ParameterValidation.ValidateCollectionAndElements("callFlowIds", callFlowIds);
             ParameterValidation.Validate("timeWindowMins", timeWindowMins);
-            Collection<string> destination = destUris;
-            Collection<string> flowIds = callFlowIds;
             
-            return ToInformation(inboundCallFlowService.getCallFlowInformations(destination,flowIds,timeWindowMins));
+            return ToInformation(inboundCallFlowService.getCallFlowInformations(destUris,callFlowIds,timeWindowMins));
         }
 
         /// <summary>
@@ -383,10 +381,8 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
 
             ParameterValidation.ValidateCollectionAndElements("destUris", destUris);
             ParameterValidation.Validate("timeWindowMins", timeWindowMins);
-            Collection<string> destination = destUris;
-            Collection<string> flowIds = new Collection<string>();
 
-            return ToInformation(inboundCallFlowService.getCallFlowInformations(destination, flowIds, timeWindowMins)); ;
+            return ToInformation(inboundCallFlowService.getCallFlowInformations(destUris, new Collection<string>(), timeWindowMins));
         }
 
         /// <summary>
@@ -400,10 +396,8 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
 
             ParameterValidation.Validate("timeWindowMins", timeWindowMins);
             ParameterValidation.ValidateCollectionAndElements("callFlowIds", callFlowIds);
-            Collection<string> destination = new Collection<string>();
-            Collection<string> flowIds = callFlowIds;
 
-            return ToInformation(inboundCallFlowService.getCallFlowInformations(destination, flowIds, timeWindowMins));
+            return ToInformation(inboundCallFlowService.getCallFlowInformations(new Collection<string>(), callFlowIds, timeWindowMins));
 
         }
 
