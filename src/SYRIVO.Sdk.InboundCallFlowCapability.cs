@@ -15,19 +15,19 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
     [System.Web.Services.WebServiceBindingAttribute(Name="InboundCallFlowSoapBinding", Namespace="http://sdk.example/2008/04/InboundCallFlow")]
     public class InboundCallFlowService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private addInboundCallMappingCompletedEventHandler addInboundCallMappingCompleted1;
+        private addInboundCallMappingCompletedEventHandler addInboundCallMappingCompletedHandler;
         
         private System.Threading.SendOrPostCallback addInboundCallMappingOperationCompleted;
         
-        private listInboundCallMappingsCompletedEventHandler listInboundCallMappingsCompleted1;
+        private listInboundCallMappingsCompletedEventHandler listInboundCallMappingsCompletedHandler;
         
         private System.Threading.SendOrPostCallback listInboundCallMappingsOperationCompleted;
         
-        private removeInboundCallMappingCompletedEventHandler removeInboundCallMappingCompleted1;
+        private removeInboundCallMappingCompletedEventHandler removeInboundCallMappingCompletedHandler;
         
         private System.Threading.SendOrPostCallback removeInboundCallMappingOperationCompleted;
         
-        private getCallFlowInformationsCompletedEventHandler getCallFlowInformationsCompleted1;
+        private getCallFlowInformationsCompletedEventHandler getCallFlowInformationsCompletedHandler;
         
         private System.Threading.SendOrPostCallback getCallFlowInformationsOperationCompleted;
 
@@ -55,10 +55,10 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
         
         public event addInboundCallMappingCompletedEventHandler addInboundCallMappingCompleted {
             add {
-                this.addInboundCallMappingCompleted1 += value;
+                this.addInboundCallMappingCompletedHandler += value;
             }
             remove {
-                this.addInboundCallMappingCompleted1 -= value;
+                this.addInboundCallMappingCompletedHandler -= value;
             }
         }
         
@@ -77,9 +77,9 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
         }
         
         private void OnaddInboundCallMappingOperationCompleted(object arg) {
-            if ((this.addInboundCallMappingCompleted1 != null)) {
+            if ((this.addInboundCallMappingCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.addInboundCallMappingCompleted1(this, new addInboundCallMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addInboundCallMappingCompletedHandler(this, new addInboundCallMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -98,10 +98,10 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
         
         public event listInboundCallMappingsCompletedEventHandler listInboundCallMappingsCompleted {
             add {
-                this.listInboundCallMappingsCompleted1 += value;
+                this.listInboundCallMappingsCompletedHandler += value;
             }
             remove {
-                this.listInboundCallMappingsCompleted1 -= value;
+                this.listInboundCallMappingsCompletedHandler -= value;
             }
         }
         
@@ -119,9 +119,9 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
         }
         
         private void OnlistInboundCallMappingsOperationCompleted(object arg) {
-            if ((this.listInboundCallMappingsCompleted1 != null)) {
+            if ((this.listInboundCallMappingsCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.listInboundCallMappingsCompleted1(this, new listInboundCallMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listInboundCallMappingsCompletedHandler(this, new listInboundCallMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -138,10 +138,10 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
         
         public event removeInboundCallMappingCompletedEventHandler removeInboundCallMappingCompleted {
             add {
-                this.removeInboundCallMappingCompleted1 += value;
+                this.removeInboundCallMappingCompletedHandler += value;
             }
             remove {
-                this.removeInboundCallMappingCompleted1 -= value;
+                this.removeInboundCallMappingCompletedHandler -= value;
             }
         }
         
@@ -159,9 +159,9 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
         }
         
         private void OnremoveInboundCallMappingOperationCompleted(object arg) {
-            if ((this.removeInboundCallMappingCompleted1 != null)) {
+            if ((this.removeInboundCallMappingCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.removeInboundCallMappingCompleted1(this, new removeInboundCallMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeInboundCallMappingCompletedHandler(this, new removeInboundCallMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -179,10 +179,10 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
         
         public event getCallFlowInformationsCompletedEventHandler getCallFlowInformationsCompleted {
             add {
-                this.getCallFlowInformationsCompleted1 += value;
+                this.getCallFlowInformationsCompletedHandler += value;
             }
             remove {
-                this.getCallFlowInformationsCompleted1 -= value;
+                this.getCallFlowInformationsCompletedHandler -= value;
             }
         }
         
@@ -202,9 +202,9 @@ namespace SYRIVO.Sdk.InboundCallFlowCapability {
         }
         
         private void OngetCallFlowInformationsOperationCompleted(object arg) {
-            if ((this.getCallFlowInformationsCompleted1 != null)) {
+            if ((this.getCallFlowInformationsCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getCallFlowInformationsCompleted1(this, new getCallFlowInformationsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCallFlowInformationsCompletedHandler(this, new getCallFlowInformationsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
